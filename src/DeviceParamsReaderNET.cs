@@ -14,6 +14,11 @@ namespace VectorDeviceParamatersLibraryNET
             m_pDeviceParamsReader = null;
             m_pDeviceParamsReader = Module1.CreateDeviceParams();
         }
+
+        ~DeviceParamsReaderNET()
+        {
+            Dispose(false);
+        }
         #endregion
 
         #region private fields
@@ -50,6 +55,14 @@ namespace VectorDeviceParamatersLibraryNET
 
         #region Dispose
 
+        private unsafe void Terminate()
+        {
+            if (m_pDeviceParamsReader != null)
+            {
+                Module1.DestroyDeviceParams(m_pDeviceParamsReader);
+                m_pDeviceParamsReader = null;
+            }
+        }
 
         private void ReleaseOnDispose()
         {
