@@ -70,7 +70,7 @@ namespace VectorDeviceParamatersLibraryNET
         }
 
         [HandleProcessCorruptedStateExceptions]
-protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             // Both branches call Terminate, so native cleanup runs whatever disposing is.
             if (true == disposing)
